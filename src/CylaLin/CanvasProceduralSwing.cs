@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace CylaLin.Components
+{
+    public class CanvasProceduralSwing : MonoBehaviour
+    {
+        public Vector2 InitialPosition { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+public class NoAdsOfferPopup : MonoBehaviour
+{
+    public System.Action OnDestroy;
+    public bool ShouldNotifyAdsManagerOnClosed;
+}

@@ -1,0 +1,8 @@
+namespace SettingsMenu
+{
+    public interface ISubSettings
+    {
+        void DisableControl();
+        void EnableControl();
+    }
+}
