@@ -29,7 +29,6 @@ public class GameTests
     {
         CoinsUIGameplay counter = CoinsUIGameplay.instance;
         Assert.Equal("7", counter.coinsText.text);
-        counter.SilentUpdate();
         Assert.Empty(counter.animatorComponent.triggers);
         counter.UpdateUI();
         Assert.Single(counter.animatorComponent.triggers, "add");
